@@ -1,0 +1,9 @@
+namespace AM.Data.Auditing.Models
+{
+	public enum AmChangeType
+	{
+		Created,
+		Modified,
+		Deleted
+	}
+}
